@@ -990,7 +990,7 @@ namespace ColorToneMatchingAssistant
 				{
 					// Column 2 decides whether a whole row is a patch row. Rows of any other cell
 					// type take no space in the preview.
-					if (CellControl.CellType.PATCH != cells[2, i].Type)
+					if (CellType.PATCHLAYOUT != cells[2, i].Type)
 					{
 						continue;
 					}
@@ -1014,7 +1014,7 @@ namespace ColorToneMatchingAssistant
 					x = 0;
 					for (int j = 0; j < cellControl.CellNumX; j++)
 					{
-						if (CellControl.CellType.PATCH != cells[j, i].Type)
+						if (CellType.PATCHLAYOUT != cells[j, i].Type)
 						{
 							continue;
 						}

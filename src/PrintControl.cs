@@ -101,8 +101,10 @@ namespace ColorToneMatchingAssistant
                 int w = (int)(uiDataControl.LabelWidthMili / 25.4 * e.Graphics.DpiX);
                 int h = (int)(uiDataControl.LabelHeightMili / 25.4 * e.Graphics.DpiY);
                 // The page is drawn off screen so the whole page can be rotated as one image
-                // before it goes to the printer.
-                Bitmap bm = new Bitmap(w, h, e.Graphics);
+                // before it goes to the printer. The bitmap is 32bpp ARGB at the printer's
+                // resolution, a format that RotateFlip handles.
+                Bitmap bm = new Bitmap(w, h);
+                bm.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
                 Graphics graphics = Graphics.FromImage(bm);
 
                 // The order matters. DrawPatch advances _pageNumber, which the later steps read.

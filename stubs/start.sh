@@ -4,8 +4,9 @@
 # none, until it ends.
 set -uo pipefail
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
-export LANG="${LANG:-en_GB.UTF-8}"
-[ "$LANG" = C ] || [ "$LANG" = POSIX ] && export LANG=en_GB.UTF-8
+# the program needs a specific culture (the invariant one of C or POSIX makes it fail)
+case "${LANG:-}" in ""|C|C.*|POSIX) export LANG=en_GB.UTF-8 ;; esac
+case "${LC_ALL:-}" in C|C.*|POSIX) unset LC_ALL ;; esac
 export MONO_IOMAP=all
 EXE="$ROOT/src/bin/Debug/net48/ColorToneMatchingAssistant.exe"
 [ -f "$EXE" ] && [ -f "$ROOT/src/bin/Debug/net48/libEPDM.so" ] || bash "$ROOT/stubs/build.sh" || exit 1

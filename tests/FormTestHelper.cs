@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,7 +76,7 @@ namespace ColorToneMatchingAssistant.Tests
                 _timer.Interval = 50;
                 _timer.Tick += (sender, e) =>
                 {
-                    foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (form.GetType().Name != "MessageBoxForm" || !form.Visible)
                         {
@@ -99,14 +100,6 @@ namespace ColorToneMatchingAssistant.Tests
             public void Dispose()
             {
                 _timer.Dispose();
-            }
-        }
-
-        private static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms)
-            {
-                yield return form;
             }
         }
     }

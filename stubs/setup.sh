@@ -1,12 +1,26 @@
 #!/usr/bin/env bash
 # Starts what the program and the tests need on this machine: cupsd, the stand-in printer
 # (printer.py, a listener on 127.0.0.1:$PRINTER_PORT that saves each job in $PRINTER_JOBS) and one
-# CUPS queue for each stand-in printer in $EPDM_PRINTERS. Source it; it sets PRINTER_PID to the
-# listener it started (empty when one was already listening).
+# CUPS queue for each stand-in printer in $EPDM_PRINTERS, and the culture Mono runs with. Source it;
+# it sets PRINTER_PID to the listener it started (empty when one was already listening) and
+# defines run_on_display.
 STUBS="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 export EPDM_PRINTERS="${EPDM_PRINTERS:-$STUBS/printers.txt}"
 export PRINTER_PORT="${PRINTER_PORT:-9100}"
 export PRINTER_JOBS="${PRINTER_JOBS:-$(dirname "$STUBS")/jobs}"
+# the program needs a specific culture (the invariant one of C or POSIX makes it fail)
+case "${LANG:-}" in ""|C|C.*|POSIX) export LANG=en_GB.UTF-8 ;; esac
+case "${LC_ALL:-}" in C|C.*|POSIX) unset LC_ALL ;; esac
+export MONO_IOMAP=all
+
+# runs a command on $DISPLAY, or under xvfb-run when there is none
+run_on_display() {
+    if [ -n "${DISPLAY:-}" ]; then
+        "$@"
+    else
+        xvfb-run -a "$@"
+    fi
+}
 
 if ! pgrep -x cupsd > /dev/null; then
     cupsd

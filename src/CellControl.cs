@@ -78,6 +78,8 @@ namespace ColorToneMatchingAssistant
             int patchNum = GetPatchNum();
             int cellNumX = CellNumX;
             int cellNumY = CellNumY;
+            int printableAreaX = PrintableAreaX;
+            int printableAreaY = PrintableAreaY;
             Cell[,] cells = new Cell[cellNumX, cellNumY];
 
             // Columns: the margin, the label column, then one column for each red value. A column
@@ -90,7 +92,7 @@ namespace ColorToneMatchingAssistant
             for (int i = 0; i < cellNumX; i++)
             {
                 colW[i] = (i == 0) ? uiDataControl.XOffset : (i == 1) ? LABEL_COLUMN_WIDTH : PATCH_COLUMN_WIDTH;
-                if (x > 0 && x + colW[i] > PrintableAreaX)
+                if (x > 0 && x + colW[i] > printableAreaX)
                 {
                     pageX++;
                     x = 0;
@@ -107,7 +109,7 @@ namespace ColorToneMatchingAssistant
             int pageY = 1;
             for (int layer = 0; layer < patchNum; layer++)
             {
-                if (y > 0 && y + layerHeight > PrintableAreaY && layerHeight <= PrintableAreaY)
+                if (y > 0 && y + layerHeight > printableAreaY && layerHeight <= printableAreaY)
                 {
                     pageY++;
                     y = 0;
@@ -117,7 +119,7 @@ namespace ColorToneMatchingAssistant
                 {
                     int j = layer * (patchNum + 1) + row;
                     double h = (row == 0) ? HEADER_ROW_HEIGHT : PATCH_ROW_HEIGHT;
-                    if (y > 0 && y + h > PrintableAreaY)
+                    if (y > 0 && y + h > printableAreaY)
                     {
                         pageY++;
                         y = 0;

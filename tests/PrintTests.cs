@@ -18,9 +18,10 @@ namespace ColorToneMatchingAssistant.Tests
         private static readonly string JobsFolder = Environment.GetEnvironmentVariable("PRINTER_JOBS");
 
         /// <summary>
-        /// Clicks Print with R = G = B = 100 and returns the job that reaches the stand-in printer.
+        /// Clicks Print with R = G = B = 100, waits until the button has been greyed and is back,
+        /// and returns the job that reaches the stand-in printer.
         /// </summary>
-        private static string PrintJob(ColorToneMatchingAssistantForm form, out bool buttonWasDisabled)
+        private static string PrintJob(ColorToneMatchingAssistantForm form)
         {
             FormTestHelper.Field<NumericUpDown>(form, "RNumericUpDown").Value = 100;
             FormTestHelper.Field<NumericUpDown>(form, "GNumericUpDown").Value = 100;
@@ -35,7 +36,6 @@ namespace ColorToneMatchingAssistant.Tests
             Assert.True(FormTestHelper.PumpUntil(() => disabled && print.Enabled, 60000));
             string job = null;
             Assert.True(FormTestHelper.PumpUntil(() => (job = Directory.GetFiles(JobsFolder, "*.ps").Except(before).FirstOrDefault()) != null, 60000));
-            buttonWasDisabled = disabled;
             return job;
         }
 
@@ -85,10 +85,8 @@ namespace ColorToneMatchingAssistant.Tests
         {
             using (ColorToneMatchingAssistantForm form = FormTestHelper.ShowMainForm("StandIn-LX100", "Stand-in LX-100"))
             {
-                bool buttonWasDisabled;
-                string job = PrintJob(form, out buttonWasDisabled);
+                string job = PrintJob(form);
 
-                Assert.True(buttonWasDisabled);
                 string postScript = File.ReadAllText(job);
                 Assert.Equal(UIDataControl.GetInstance().LabelCount, Regex.Matches(postScript, "^%%Page: ", RegexOptions.Multiline).Count);
                 // The first label holds the layer B:80; turned by 180 degrees it lies low on the page.
@@ -108,8 +106,7 @@ namespace ColorToneMatchingAssistant.Tests
             using (FormTestHelper.MessageBoxAnswerer answerer = new FormTestHelper.MessageBoxAnswerer(DialogResult.OK))
             using (ColorToneMatchingAssistantForm form = FormTestHelper.ShowMainForm(devName, model))
             {
-                bool buttonWasDisabled;
-                string job = PrintJob(form, out buttonWasDisabled);
+                string job = PrintJob(form);
 
                 using (Bitmap page = RenderPage(job, 1))
                 {

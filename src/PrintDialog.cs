@@ -22,7 +22,8 @@ namespace ColorToneMatchingAssistant
         }
 
         /// <summary>
-        /// Rotates the page's Graphics by 180 degrees about the page's centre.
+        /// Rotates the page's Graphics by 180 degrees about the page's centre. The transform is
+        /// reset first, because a page's Graphics can arrive with the previous page's transform.
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">印刷設定</param>
@@ -30,6 +31,7 @@ namespace ColorToneMatchingAssistant
         {
             float centerX = e.PageBounds.Width / 2f;
             float centerY = e.PageBounds.Height / 2f;
+            e.Graphics.ResetTransform();
             e.Graphics.TranslateTransform(centerX, centerY);
             e.Graphics.RotateTransform(180f);
             e.Graphics.TranslateTransform(-centerX, -centerY);

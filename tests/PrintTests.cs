@@ -108,9 +108,13 @@ namespace ColorToneMatchingAssistant.Tests
             {
                 string job = PrintJob(form);
 
-                using (Bitmap page = RenderPage(job, 1))
+                // Page 1 holds patches of the layer B:80 and page 2 of B:90; both are turned alike.
+                for (int pageNumber = 1; pageNumber <= 2; pageNumber++)
                 {
-                    Assert.Equal(turned, PatchHeight(page, Color.FromArgb(100, 120, 80)) > 0.5);
+                    using (Bitmap page = RenderPage(job, pageNumber))
+                    {
+                        Assert.Equal(turned, PatchHeight(page, Color.FromArgb(100, 120, 70 + 10 * pageNumber)) > 0.5);
+                    }
                 }
                 form.Close();
             }

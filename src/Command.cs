@@ -62,10 +62,8 @@ namespace ColorToneMatchingAssistant
         /// </summary>
         EPDM_CMD_PRINTERSETTINGSW = 603,
         /// <summary>
-        /// Every member has an explicit value, so reordering or inserting members never changes the
-        /// numbers. 1024 lies outside the 60–603 range of the others and is not derived from
-        /// EPDM_CMD_STRING.
+        /// 文字列管理(Unicode)
         /// </summary>
-        EPDM_CMD_STRINGW = 1024,
+        EPDM_CMD_STRINGW = 214,
 	}
 }

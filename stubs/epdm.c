@@ -16,7 +16,7 @@
 #define EPDM_ERR_OPENPRT (-6)
 
 #define EPDM_CMD_MEDIALAYOUTW 503
-#define EPDM_CMD_STRINGW 1024
+#define EPDM_CMD_STRINGW 214
 #define EPDM_STRING_MEDIATYPE 17
 
 typedef struct {

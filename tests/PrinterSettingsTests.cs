@@ -17,8 +17,12 @@ namespace ColorToneMatchingAssistant.Tests
         [InlineData("StandIn-CWC80", "Stand-in CW-C8000", 108.0, 152.4, "Synthetic media label", null)]
         public void LoadShowsThePrinterSettingsOfEachLevel(string devName, string model, double width, double height, string mediaType, string quality)
         {
+            using (FormTestHelper.MessageBoxAnswerer answerer = new FormTestHelper.MessageBoxAnswerer(DialogResult.OK))
             using (ColorToneMatchingAssistantForm form = FormTestHelper.ShowMainForm(devName, model))
             {
+                // The media type's name comes from the driver's Unicode string command; an id the
+                // driver does not know fails the query and shows the DLL message instead.
+                Assert.Empty(answerer.Shown);
                 NumericUpDown widthBox = FormTestHelper.Field<NumericUpDown>(form, "LabelWidthNumericUpDown");
                 NumericUpDown heightBox = FormTestHelper.Field<NumericUpDown>(form, "LabelHeightNumericUpDown");
                 TextBox qualityBox = FormTestHelper.Field<TextBox>(form, "PrintQualityTextBox");

@@ -691,6 +691,7 @@ namespace ColorToneMatchingAssistant
 				{
 					PrintTaskFunc();
 				});
+				this._pd.Dispose();
 
 				PrintButton.Enabled = true;
 			}
@@ -1041,6 +1042,7 @@ namespace ColorToneMatchingAssistant
 					y += (h + 2);
 				}
 			}
+			graphics.Dispose();
 			this.PreviewPictureBox.Refresh();
 		}
 
@@ -1049,7 +1051,8 @@ namespace ColorToneMatchingAssistant
 		/// </summary>
 		private PrintDocument PrintSettings()
 		{
-			using (PrintDocument pd = new PrintDocument())
+			// The document is handed to the print job, so it is not disposed here.
+			PrintDocument pd = new PrintDocument();
 			{
 				// StandardPrintController is used so the job is sent without the default print
 				// progress dialog.

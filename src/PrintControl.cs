@@ -22,6 +22,7 @@ namespace ColorToneMatchingAssistant
         private int _printableAreaX;
         private int _printableAreaY;
         private bool _exceptionFlag;
+        private Exception _exception;
 
         private CellControl _cellControl;
 
@@ -60,12 +61,12 @@ namespace ColorToneMatchingAssistant
         public void DoPrinting()
         {
             // Print raises PrintPage for every page before it returns, so the flag covers the
-            // whole job. The original exception is dropped in PD_PrintPage and only this bare one
-            // reaches the caller.
+            // whole job. The exception that stopped it in PD_PrintPage reaches the caller as the
+            // cause of this one.
             _pdPrint.Print();
             if (_exceptionFlag)
             {
-                throw new Exception();
+                throw new Exception(_exception.Message, _exception);
             }
         }
 
@@ -87,6 +88,8 @@ namespace ColorToneMatchingAssistant
         /// <param name="e">印刷設定</param>
         private void PD_PrintPage(Object sender, PrintPageEventArgs e)
         {
+            Bitmap bm = null;
+            Graphics graphics = null;
             try
             {
                 // PrintPageEventArgsがnullなら抜ける
@@ -103,9 +106,9 @@ namespace ColorToneMatchingAssistant
                 // The page is drawn off screen so the whole page can be rotated as one image
                 // before it goes to the printer. The bitmap is 32bpp ARGB at the printer's
                 // resolution, a format that RotateFlip handles.
-                Bitmap bm = new Bitmap(w, h);
+                bm = new Bitmap(w, h);
                 bm.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
-                Graphics graphics = Graphics.FromImage(bm);
+                graphics = Graphics.FromImage(bm);
 
                 // The order matters. DrawPatch advances _pageNumber, which the later steps read.
                 // It also draws in the bitmap's default unit before the next two steps switch
@@ -123,16 +126,25 @@ namespace ColorToneMatchingAssistant
                     bm.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
                 }
                 e.Graphics.DrawImage(bm, 0, 0);
-
-                graphics.Dispose();
-                bm.Dispose();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any failure stops the job and sets the flag that makes DoPrinting throw.
                 e.HasMorePages = false;
                 e.Cancel = true;
                 _exceptionFlag = true;
+                _exception = ex;
+            }
+            finally
+            {
+                if (graphics != null)
+                {
+                    graphics.Dispose();
+                }
+                if (bm != null)
+                {
+                    bm.Dispose();
+                }
             }
         }
 
@@ -279,15 +291,15 @@ namespace ColorToneMatchingAssistant
                                 // remaining H - DrawRectH below it holds the text frame.
                                 Rectangle rectangle
                                     = new Rectangle((int)x_pixel, (int)y_pixel, (int)width_pixel, (int)height_rect);
-                                if (c.IsFrame)
-                                {
-                                    g.DrawRectangle(fPen, rectangle);
-                                }
-                                // The fill comes after the frame and can paint over part of it.
-                                // Color.Empty means no background fill.
+                                // The fill comes before the frame, so that it paints over no part
+                                // of it. Color.Empty means no background fill.
                                 if (c.BgColor != Color.Empty)
                                 {
                                     g.FillRectangle(bgBrush, rectangle);
+                                }
+                                if (c.IsFrame)
+                                {
+                                    g.DrawRectangle(fPen, rectangle);
                                 }
                                 if (c.IsTextFrame)
                                 {

@@ -319,7 +319,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -347,7 +347,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -369,7 +369,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -391,7 +391,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -413,7 +413,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -434,7 +434,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -455,7 +455,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -474,7 +474,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -504,7 +504,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -529,7 +529,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -554,7 +554,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -580,7 +580,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -601,7 +601,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -622,7 +622,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -698,7 +698,7 @@ namespace ColorToneMatchingAssistant
 			catch (Exception ex)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(3, ex.Message);
+				MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 				ExceptionClose();
 			}
 		}
@@ -843,12 +843,12 @@ namespace ColorToneMatchingAssistant
 			catch (EPDMException)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(2);
+				MessageString.GetSystemError(MessageString.STATE_EPDI_DLL_NOT_FOUND);
 			}
 			catch (System.DllNotFoundException)
 			{
 				this._isEPDMOpen = false;
-				MessageString.GetSystemError(2);
+				MessageString.GetSystemError(MessageString.STATE_EPDI_DLL_NOT_FOUND);
 			}
 			catch (Exception)
 			{
@@ -1119,7 +1119,7 @@ namespace ColorToneMatchingAssistant
 				}
 				catch (Exception ex)
 				{
-					MessageString.GetSystemError(3, ex.Message);
+					MessageString.GetSystemError(MessageString.STATE_EXCEPTION_ERROR, ex.Message);
 					this.Close();
 					Environment.Exit(0);
 				}

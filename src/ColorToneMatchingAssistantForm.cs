@@ -1078,11 +1078,11 @@ namespace ColorToneMatchingAssistant
 			UIDataControl uiDataControl = UIDataControl.GetInstance();
 			this.UpdateStepCountComboBoxItem();
 
-			this.StepRangeNumericUpDown.Value = (decimal)uiDataControl.StepRange;
+			this.StepRangeNumericUpDown.Value = uiDataControl.StepRange;
 
-			this.RNumericUpDown.Value = (decimal)uiDataControl.RValue;
-			this.GNumericUpDown.Value = (decimal)uiDataControl.GValue;
-			this.BNumericUpDown.Value = (decimal)uiDataControl.BValue;
+			this.RNumericUpDown.Value = uiDataControl.RValue;
+			this.GNumericUpDown.Value = uiDataControl.GValue;
+			this.BNumericUpDown.Value = uiDataControl.BValue;
 
 			this.PatchCountTextBox.Text = uiDataControl.PatchCount.ToString();
 			this.LabelCountTextBox.Text = uiDataControl.LabelCount.ToString();

@@ -157,7 +157,7 @@ namespace ColorToneMatchingAssistant
         {
             Cell[,] cellInfo = _cellControl.GetCellInfo();
             // This is a fixed width of 230, used as the wrap width when labels are measured.
-            int labelWidth = (int)Math.Truncate(230d);
+            int labelWidth = 230;
 
             // This is the only place the page counter advances. Each PrintPage call is one page,
             // and the counter becomes 1-based here.

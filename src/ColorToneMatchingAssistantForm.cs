@@ -298,8 +298,7 @@ namespace ColorToneMatchingAssistant
 
 			// DrawPreview draws into PreviewPictureBox.Image, so a bitmap the size of the box must
 			// exist before the first redraw.
-			Bitmap imgPrerow = new Bitmap(PreviewPictureBox.Size.Width, PreviewPictureBox.Size.Height);
-			PreviewPictureBox.Image = imgPrerow;
+			PreviewPictureBox.Image = new Bitmap(PreviewPictureBox.Size.Width, PreviewPictureBox.Size.Height);
 		}
 		#endregion Constructor
 

@@ -408,7 +408,7 @@ namespace ColorToneMatchingAssistant
             int x = 0, y = 0;
             const double mm2pixel = 3.9370f;
             int printableAreaWidth = (int)(_printableAreaX * mm2pixel);
-            int printableAreaHeigth = (int)(_printableAreaY * mm2pixel);
+            int printableAreaHeight = (int)(_printableAreaY * mm2pixel);
             using (StringFormat sf = new StringFormat())
             {
                 // 幅がラベルの幅しかないので，強制的に幅をラベルの幅に合わせる
@@ -424,9 +424,9 @@ namespace ColorToneMatchingAssistant
                 {
                     x = 0;
                 }
-                if (y + size.Height > printableAreaHeigth)
+                if (y + size.Height > printableAreaHeight)
                 {
-                    y = printableAreaHeigth - (int)size.Height;
+                    y = printableAreaHeight - (int)size.Height;
                 }
                 if (y < 0)
                 {
@@ -450,7 +450,7 @@ namespace ColorToneMatchingAssistant
             int x = 0, y = 0;
             const double mm2pixel = 3.9370f;
             int printableAreaWidth = (int)(_printableAreaX * mm2pixel);
-            int printableAreaHeigth = (int)(_printableAreaY * mm2pixel);
+            int printableAreaHeight = (int)(_printableAreaY * mm2pixel);
             using (StringFormat sf = new StringFormat())
             {
                 // 幅がラベルの幅しかないので，強制的に幅をラベルの幅に合わせる
@@ -468,9 +468,9 @@ namespace ColorToneMatchingAssistant
                 {
                     x = 0;
                 }
-                if (y + size.Height > printableAreaHeigth)
+                if (y + size.Height > printableAreaHeight)
                 {
-                    y = printableAreaHeigth - (int)size.Height;
+                    y = printableAreaHeight - (int)size.Height;
                 }
                 if (y < 0)
                 {
@@ -494,7 +494,7 @@ namespace ColorToneMatchingAssistant
             int x = 0, y = 0;
             const double mm2pixel = 3.9370f;
             int printableAreaWidth = (int)(_printableAreaX * mm2pixel);
-            int printableAreaHeigth = (int)(_printableAreaY * mm2pixel);
+            int printableAreaHeight = (int)(_printableAreaY * mm2pixel);
             using (StringFormat sf = new StringFormat())
             {
                 // 幅がラベルの幅しかないので，強制的に幅をラベルの幅に合わせる
@@ -511,9 +511,9 @@ namespace ColorToneMatchingAssistant
                 {
                     x = 0;
                 }
-                if (y + size.Height > printableAreaHeigth)
+                if (y + size.Height > printableAreaHeight)
                 {
-                    y = printableAreaHeigth - (int)size.Height;
+                    y = printableAreaHeight - (int)size.Height;
                 }
                 if (y < 0)
                 {

@@ -18,15 +18,15 @@ namespace ColorToneMatchingAssistant
             {
                 // Both cultures are set so that resource strings and formatting follow the same
                 // language.
-                CultureInfo fr_FR = new CultureInfo("fr");
-                Thread.CurrentThread.CurrentCulture = fr_FR;
-                Thread.CurrentThread.CurrentUICulture = fr_FR;
+                CultureInfo french = new CultureInfo("fr");
+                Thread.CurrentThread.CurrentCulture = french;
+                Thread.CurrentThread.CurrentUICulture = french;
             }
             else
             {
-                CultureInfo en_US = new CultureInfo("en");
-                Thread.CurrentThread.CurrentCulture = en_US;
-                Thread.CurrentThread.CurrentUICulture = en_US;
+                CultureInfo english = new CultureInfo("en");
+                Thread.CurrentThread.CurrentCulture = english;
+                Thread.CurrentThread.CurrentUICulture = english;
             }
 
             try
